@@ -11,8 +11,8 @@ namespace ArmA2ProjectOrganizer
     public partial class frmMain : Form
     {
         /// <summary>
-        /// Kept in step with txt_rootFolder by load and Browse only; text typed by hand into the
-        /// box does not update it, so subfolders go under the last loaded or browsed path.
+        /// Kept in step with txt_rootFolder by load and Browse, and read from the box again when
+        /// Create Subfolders runs, so a path typed by hand is used too.
         /// </summary>
         string rootDirectory;
         RegistryKey regRoot = Registry.CurrentUser.CreateSubKey(@"Software\Bohemia Interactive Studio");
@@ -115,6 +115,7 @@ namespace ArmA2ProjectOrganizer
 
         private void btn_createSubfolders_Click(object sender, EventArgs e)
         {
+            rootDirectory = txt_rootFolder.Text;
             try
             {
                 foreach (string folder in folders)
