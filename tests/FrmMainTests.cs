@@ -52,7 +52,7 @@ public class FrmMainTests : IDisposable
     public void Load_FillsBothBoxesFromTheRegistry()
     {
         Load(tmp);
-        Assert.Equal("Altis", Box("txt_mapName").Text);
+        Assert.Equal("Riverland", Box("txt_mapName").Text);
         Assert.Equal(tmp, Box("txt_rootFolder").Text);
         Assert.EndsWith("  ::  Loaded Succesfully", Log().Last());
     }
@@ -60,7 +60,7 @@ public class FrmMainTests : IDisposable
     [Fact]
     public void Load_WithAValueMissing_LogsTheErrorAndOffersArmAWork()
     {
-        SetRegistry("Altis", null);
+        SetRegistry("Riverland", null);
         Call("frmMain_Load");
         Assert.Contains("  ::  loaded with Error: ", Log().Last());
         Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ArmAWork", Box("txt_rootFolder").Text);
@@ -70,7 +70,7 @@ public class FrmMainTests : IDisposable
     public void Tick_ColoursTheRootBoxAndEnablesOnlyUsableButtons()
     {
         form.Show();
-        Box("txt_mapName").Text = "Altis";
+        Box("txt_mapName").Text = "Riverland";
         Box("txt_rootFolder").Text = tmp;
         Tick(Box("txt_rootFolder"));
         Assert.Equal(Color.LightGreen, Box("txt_rootFolder").BackColor);
@@ -82,7 +82,7 @@ public class FrmMainTests : IDisposable
         Assert.False(Field<Button>("btn_createSubfolders").Enabled);
         Assert.False(Field<Button>("btn_Browse").Enabled);
 
-        Box("txt_mapName").Text = "Altis";
+        Box("txt_mapName").Text = "Riverland";
         Box("txt_rootFolder").Text = Path.Combine(tmp, "missing");
         Tick(Box("txt_mapName"));
         Assert.Equal(Color.LightSalmon, Box("txt_rootFolder").BackColor);
@@ -157,7 +157,7 @@ public class FrmMainTests : IDisposable
     public void OK_SavesBothValuesLogsItAndExits()
     {
         Run("OK");
-        Assert.Equal(new object[] { "Altis", tmp }, Saved());
+        Assert.Equal(new object[] { "Riverland", tmp }, Saved());
         Assert.Equal(2, Log().Count(line => line.EndsWith("  ::  Saved Values to Registry")));
     }
 
@@ -165,7 +165,7 @@ public class FrmMainTests : IDisposable
     public void Exit_ClosesTheWindowWhichSavesBothValues()
     {
         Run("Exit");
-        Assert.Equal(new object[] { "Altis", tmp }, Saved());
+        Assert.Equal(new object[] { "Riverland", tmp }, Saved());
         Assert.True(form.IsDisposed);
     }
 
@@ -173,7 +173,7 @@ public class FrmMainTests : IDisposable
     void Run(string button)
     {
         SetRegistry("Old", Path.GetTempPath());
-        form.Shown += (s, e) => { Box("txt_mapName").Text = "Altis"; Box("txt_rootFolder").Text = tmp; };
+        form.Shown += (s, e) => { Box("txt_mapName").Text = "Riverland"; Box("txt_rootFolder").Text = tmp; };
         Press(button);
         Application.Run(form);
     }
@@ -209,7 +209,7 @@ public class FrmMainTests : IDisposable
 
     void Load(string root)
     {
-        SetRegistry("Altis", root);
+        SetRegistry("Riverland", root);
         Call("frmMain_Load");
     }
 
