@@ -83,11 +83,11 @@ namespace ArmA2ProjectOrganizer
             sw.WriteLine("class cfg");
             sw.WriteLine("{");
             sw.WriteLine("PNGfilename=" + PNGFilename + ".png;");
-            sw.WriteLine("squareSize=" + squareSize);
-            sw.WriteLine("originX=0");
-            sw.WriteLine("originY=0");
-            sw.WriteLine("minHeight=" + minHeight);
-            sw.WriteLine("maxHeight=" + maxHeight);
+            sw.WriteLine("squareSize=" + squareSize + ";");
+            sw.WriteLine("originX=0;");
+            sw.WriteLine("originY=0;");
+            sw.WriteLine("minHeight=" + minHeight + ";");
+            sw.WriteLine("maxHeight=" + maxHeight + ";");
             sw.WriteLine("};");
 
             sw.Close();

@@ -111,7 +111,7 @@ public class FrmMainTests : IDisposable
         foreach (string folder in new[] { "source", "data", "objects", "sounds", "other", "source/terrain" })
             Assert.True(Directory.Exists(Path.Combine(typed, folder)), folder);
         Assert.Empty(Directory.GetFileSystemEntries(loaded));
-        Assert.Equal(new[] { "class cfg", "{", "PNGfilename=terrain.png;", "squareSize=10", "originX=0", "originY=0", "minHeight=100", "maxHeight=1000", "};" },
+        Assert.Equal(new[] { "class cfg", "{", "PNGfilename=terrain.png;", "squareSize=10;", "originX=0;", "originY=0;", "minHeight=100;", "maxHeight=1000;", "};" },
             File.ReadAllLines(Path.Combine(typed, "source", "terrain", "terrain.pbl")));
         Assert.Contains(Log(), line => line.EndsWith("  ::  Created Directory source\\terrain in " + typed));
         Assert.EndsWith(" --- END OPERATION --- ", Log().Last());
